@@ -70,10 +70,10 @@ namespace ID_314151
             try
             {
                 string errorMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
-                // Double quotes become single quotes and CRLF becomes a literal backslash-n, so
-                // the message fits inside the double-quoted script string built below. Backslashes
-                // and lone LF or CR are left as they are.
-                errorMsg = errorMsg.Replace('"', '\'').Replace("\r\n", "\\n");
+                // Backslashes are doubled, double quotes become single quotes and each line break
+                // (CRLF, LF or CR) becomes a literal backslash-n, so the message fits inside the
+                // double-quoted script string built below.
+                errorMsg = errorMsg.Replace("\\", "\\\\").Replace('"', '\'').Replace("\r\n", "\\n").Replace("\n", "\\n").Replace("\r", "\\n");
 
                 // Raises a script error in the page rather than showing a dialog. The message text
                 // is spliced straight into the evaluated script.
